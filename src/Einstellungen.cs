@@ -45,7 +45,7 @@ namespace Auswertung
             if (ffd.ShowDialog() == DialogResult.OK)
             {
                 sPfad = ffd.FileName;
-                string[] split = sPfad.Split(new Char[] { '\\' });
+                string[] split = sPfad.Split(new Char[] { '\\', Path.DirectorySeparatorChar });
                 foreach (string interpfad in split)
                 {
                     if (interpfad == "projektzeiterfassung.mdb")
