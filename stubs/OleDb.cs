@@ -10,11 +10,6 @@ namespace System.Data.OleDb
     {
         internal SqliteConnection sqlite;
 
-        static OleDbConnection()
-        {
-            SqliteFunction.RegisterFunction(typeof(JetNow));
-        }
-
         public string ConnectionString { get; set; }
 
         public void Open()
@@ -76,7 +71,8 @@ namespace System.Data.OleDb
         }
     }
 
-    // Jets now(): das aktuelle Datum mit Uhrzeit.
+    // Jets now(): das aktuelle Datum mit Uhrzeit. Mono.Data.Sqlite meldet Funktionen mit diesem
+    // Attribut aus allen geladenen Assemblies selbst bei jeder Verbindung an.
     [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
     class JetNow : SqliteFunction
     {
