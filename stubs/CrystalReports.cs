@@ -1,6 +1,6 @@
-// Stand-in for Crystal Reports, the report renderer that no registry here serves and that does not
-// run under Mono. It holds only what CR_rohdaten.cs names, so the typed report and its cache
-// wrapper can be created; it renders nothing, and the layout file CR_rohdaten.rpt is not read.
+// Platzhalter für Crystal Reports: die Berichtsmaschine ist hier nicht zu haben und läuft nicht unter
+// Mono. Er enthält nur, was CR_rohdaten.cs nennt, damit der typisierte Bericht und sein Cache erzeugt
+// werden können; er zeichnet nichts, und die Layoutdatei CR_rohdaten.rpt wird nicht gelesen.
 using System;
 using System.ComponentModel;
 

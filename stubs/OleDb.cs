@@ -1,6 +1,6 @@
-// Stand-in for the Jet OLE DB provider (Microsoft Access), which exists only on Windows: the
-// OleDb classes that the program uses, with only the members it calls, hand the SQL on to SQLite
-// through Mono.Data.Sqlite. Compiled into the program, these types win over System.Data's.
+// Platzhalter für den Jet-OLE-DB-Treiber (Microsoft Access), den es nur unter Windows gibt: die
+// OleDb-Klassen, die das Programm benutzt, mit nur den aufgerufenen Mitgliedern, geben das SQL über
+// Mono.Data.Sqlite an SQLite weiter. Ins Programm kompiliert, gehen sie denen aus System.Data vor.
 using System.Data.Common;
 using Mono.Data.Sqlite;
 
