@@ -14,7 +14,7 @@ namespace Auswertung
         {
             //Datenbankname einlesen, wie das Einstellungsfenster ihn speichert
             String sPfad;
-            using (StreamReader swDB = new StreamReader(new FileStream("projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite)))
+            using (StreamReader swDB = new StreamReader(new FileStream("C:\\Users\\Public\\Projektzeiterfassung\\projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite)))
             {
                 sPfad = swDB.ReadLine();
             }

@@ -24,7 +24,7 @@ namespace Auswertung
             String BenutzerPfad = "C:\\Users\\Public\\Projektzeiterfassung";
             FileStream ofstream;
             StreamReader reader;
-            ofstream = new FileStream("projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            ofstream = new FileStream(BenutzerPfad + "\\projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite);
             reader = new StreamReader(ofstream);
             sPfad = reader.ReadLine();
             reader.Close();
@@ -70,7 +70,7 @@ namespace Auswertung
             //Datenbankname einlesen
                 FileStream fsDB;
                 StreamReader swDB;
-                fsDB = new FileStream("projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fsDB = new FileStream("C:\\Users\\Public\\Projektzeiterfassung\\projektzeiterfassung.ini", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 swDB = new StreamReader(fsDB);
                 textBox_datenbank.Text = swDB.ReadLine();
                 swDB.Close();

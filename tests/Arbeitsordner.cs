@@ -32,7 +32,7 @@ namespace Auswertung.Tests
         protected SqliteConnection Hauptdatenbank()
         {
             string datei = Path.Combine(Ordner, "projektzeiterfassung.mdb");
-            File.WriteAllText("projektzeiterfassung.ini", datei + Environment.NewLine);
+            File.WriteAllText(Path.Combine(Daten, "projektzeiterfassung.ini"), datei + Environment.NewLine);
             SqliteConnection db = new SqliteConnection("Data Source=" + datei);
             db.Open();
             Abfrage(db, "create table Parameter (Schluessel text, Wert text, Benutzername text, Zeitpunkt datetime)");

@@ -11,7 +11,7 @@ namespace Auswertung.Tests
         [Fact]
         public void Start_zeigt_die_Datenbank_aus_der_ini()
         {
-            File.WriteAllText("projektzeiterfassung.ini", "C:\\Daten\\projektzeiterfassung.mdb\r\n");
+            File.WriteAllText(Path.Combine(Daten, "projektzeiterfassung.ini"), "C:\\Daten\\projektzeiterfassung.mdb\r\n");
             using (Einstellungen fenster = new Einstellungen())
             {
                 fenster.Show();
@@ -35,6 +35,12 @@ namespace Auswertung.Tests
                 KlickeUndAntworte(fenster, "button_DB", dialog => DateinamenFeld(dialog).Text = "andere.mdb");
                 Assert.Equal(new[] { gewaehlt }, File.ReadAllLines(ini));
                 Assert.Equal(gewaehlt, fenster.Controls["textBox_datenbank"].Text);
+
+                using (Einstellungen wieder = new Einstellungen())
+                {
+                    wieder.Show();
+                    Assert.Equal(gewaehlt, wieder.Controls["textBox_datenbank"].Text);
+                }
             }
         }
 
