@@ -32,7 +32,7 @@ namespace Auswertung
             ffd = new OpenFileDialog();
             if (sPfad == null)
             {
-                ffd.InitialDirectory = "C:\\Users\\Public\\Projektzeiterfassung";
+                ffd.InitialDirectory = BenutzerPfad;
             }
             else
             {
@@ -54,7 +54,7 @@ namespace Auswertung
                         File.Delete(dateipfad);
                         FileStream fsa;
                         StreamWriter swa;
-                        fsa = new FileStream(BenutzerPfad + "\\projektzeiterfassung.ini",FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        fsa = new FileStream(dateipfad,FileMode.OpenOrCreate, FileAccess.ReadWrite);
                         swa = new StreamWriter(fsa);
                         swa.WriteLine(sPfad);
                         swa.Close();
