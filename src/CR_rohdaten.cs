@@ -79,8 +79,7 @@ namespace Auswertung
         }
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
