@@ -15,6 +15,7 @@ namespace Auswertung.Tests
         readonly string vorher = Environment.CurrentDirectory;
         protected readonly string Ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         protected string Daten { get { return Path.Combine(Ordner, "C:/Users/Public/Projektzeiterfassung"); } }
+        protected string Ini { get { return Path.Combine(Daten, "projektzeiterfassung.ini"); } }
 
         protected Arbeitsordner()
         {
@@ -32,7 +33,7 @@ namespace Auswertung.Tests
         protected SqliteConnection Hauptdatenbank()
         {
             string datei = Path.Combine(Ordner, "projektzeiterfassung.mdb");
-            File.WriteAllText(Path.Combine(Daten, "projektzeiterfassung.ini"), datei + Environment.NewLine);
+            File.WriteAllText(Ini, datei + Environment.NewLine);
             SqliteConnection db = new SqliteConnection("Data Source=" + datei);
             db.Open();
             Abfrage(db, "create table Parameter (Schluessel text, Wert text, Benutzername text, Zeitpunkt datetime)");

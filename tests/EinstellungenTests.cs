@@ -11,7 +11,7 @@ namespace Auswertung.Tests
         [Fact]
         public void Start_zeigt_die_Datenbank_aus_der_ini()
         {
-            File.WriteAllText(Path.Combine(Daten, "projektzeiterfassung.ini"), "C:\\Daten\\projektzeiterfassung.mdb\r\n");
+            File.WriteAllText(Ini, "C:\\Daten\\projektzeiterfassung.mdb\r\n");
             using (Einstellungen fenster = new Einstellungen())
             {
                 fenster.Show();
@@ -22,18 +22,17 @@ namespace Auswertung.Tests
         [Fact]
         public void Aendern_behaelt_nur_projektzeiterfassung_mdb()
         {
-            string ini = Path.Combine(Daten, "projektzeiterfassung.ini");
             using (Einstellungen fenster = new Einstellungen())
             {
                 fenster.Show();
                 KlickeUndAntworte(fenster, "button_DB", dialog => { });
-                string gewaehlt = File.ReadAllLines(ini)[0];
+                string gewaehlt = File.ReadAllLines(Ini)[0];
                 Assert.True(Path.IsPathRooted(gewaehlt));
                 Assert.Equal("projektzeiterfassung.mdb", Path.GetFileName(gewaehlt));
                 Assert.Equal(gewaehlt, fenster.Controls["textBox_datenbank"].Text);
 
                 KlickeUndAntworte(fenster, "button_DB", dialog => DateinamenFeld(dialog).Text = "andere.mdb");
-                Assert.Equal(new[] { gewaehlt }, File.ReadAllLines(ini));
+                Assert.Equal(new[] { gewaehlt }, File.ReadAllLines(Ini));
                 Assert.Equal(gewaehlt, fenster.Controls["textBox_datenbank"].Text);
 
                 using (Einstellungen wieder = new Einstellungen())
